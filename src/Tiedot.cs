@@ -162,6 +162,8 @@ namespace TSOTimer
 			// region; newWidth and newHeight come from subtracting edge indices, not from
 			// inclusive bounds.
 			tmp = new Bitmap(newWidth, newHeight);
+			// Keeps the source resolution; a new Bitmap has none under Mono's libgdiplus.
+			tmp.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
 			using (Graphics g = Graphics.FromImage(tmp))
 			{
 				g.DrawImage(bmp,
