@@ -198,7 +198,7 @@ namespace TSOTimer
 
         private void btnPeru_Click(object sender, System.EventArgs e)
         {
-            // Hiding both 'All' and 'Ungrouped' is refused; setting DialogResult to None keeps the
+            // Hiding both 'All' and 'Ungrouped' is refused; leaving DialogResult None keeps the
             // dialog open until one is unticked.
             if (chkPiilotaKaikki.Checked && chkPiilotaRyhmittelemättä.Checked)
             {
@@ -206,6 +206,9 @@ namespace TSOTimer
                 DialogResult = DialogResult.None;
                 return;
             }
+
+            // Set only once the check passes: Mono closes a modal form as soon as it is set.
+            DialogResult = DialogResult.Cancel;
         }
 
         private void frmRyhmät_KeyDown(object sender, KeyEventArgs e)
@@ -297,7 +300,6 @@ namespace TSOTimer
             // btnPeru
             // 
             this.btnPeru.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnPeru.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnPeru.Location = new System.Drawing.Point(449, 295);
             this.btnPeru.Name = "btnPeru";
             this.btnPeru.Size = new System.Drawing.Size(75, 23);

@@ -33,11 +33,14 @@ namespace TSOTimer
             {
                 MessageBox.Show(Käännökset.Käännös("global.WarningNameShort"), Käännökset.Käännös("global.Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 edtNimi.Focus();
-                // OK is the form's AcceptButton with DialogResult OK, so resetting to None is what
-                // keeps the dialog open when the trimmed name is under three characters.
+                // Leaving DialogResult None keeps the dialog open when the trimmed name is under
+                // three characters.
                 DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
+
+            // Set only once the check passes: Mono closes a modal form as soon as it is set.
+            DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void pbKuvake_Click(object sender, System.EventArgs e)
@@ -118,7 +121,6 @@ namespace TSOTimer
             // btnOK
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(145, 11);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);

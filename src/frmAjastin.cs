@@ -142,8 +142,7 @@ namespace TSOTimer
             {
                 MessageBox.Show(Käännökset.Käännös("global.WarningNameShort"), Käännökset.Käännös("global.Warning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 edtNimi.Focus();
-                // btnOK has DialogResult.OK, so each failed check must reset it to None to keep
-                // the dialog open.
+                // A failed check leaves DialogResult None, which keeps the dialog open.
                 this.DialogResult = DialogResult.None;
                 return;
             }
@@ -178,6 +177,9 @@ namespace TSOTimer
 
                 }
             }
+
+            // Set only once every check passes: Mono closes a modal form as soon as it is set.
+            this.DialogResult = DialogResult.OK;
         }
 
         private void lnkIlmoitus_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

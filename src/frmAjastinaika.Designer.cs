@@ -100,7 +100,6 @@ namespace TSOTimer
             // btnValintaTallenna
             // 
             this.btnValintaTallenna.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnValintaTallenna.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnValintaTallenna.Location = new System.Drawing.Point(151, 12);
             this.btnValintaTallenna.Name = "btnValintaTallenna";
             this.btnValintaTallenna.Size = new System.Drawing.Size(75, 23);

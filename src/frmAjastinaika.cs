@@ -56,8 +56,7 @@ namespace TSOTimer
             {
                 MessageBox.Show(Käännökset.Käännös("global.WarningNameShort"), Käännökset.Käännös("global.Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 edtValintanimi.Focus();
-                // The save button has DialogResult OK, so resetting it to None keeps the dialog
-                // open after a failed check.
+                // A failed check leaves DialogResult None, which keeps the dialog open.
                 this.DialogResult = DialogResult.None;
                 return;
             }
@@ -127,6 +126,9 @@ namespace TSOTimer
                 item.aika = dtpAika.Value;
                 item.päivät = strPäivät;
             }
+
+            // Set only once every check passes: Mono closes a modal form as soon as it is set.
+            this.DialogResult = DialogResult.OK;
         }
 
         private void numMäärä_Enter(object sender, EventArgs e)

@@ -73,29 +73,52 @@ namespace TSOTimer.Tests
 
         public static int Modaaleja => Application.OpenForms.Cast<Form>().Count(f => f.Modal);
 
+        private static Timer odottava;
+        private static Exception virhe;
+
+        private static Form UusinDialogi => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+
         /// <summary>
-        /// Runs käynnistä; each action gets the newest modal dialog in turn, the next one waiting
-        /// until the previous action has run, so an action may open another dialog.
+        /// Runs käynnistä; each action gets the newest open dialog in turn, the next one waiting
+        /// until the previous action has run, so an action may open another dialog. A failed
+        /// action, or a dialog left open after the last one, closes the dialogs and fails.
         /// </summary>
         public static void Dialogit(Action käynnistä, params Action<Form>[] toimet)
         {
-            Seuraava(toimet, 0, 0);
-            käynnistä();
+            virhe = null;
+            Seuraava(toimet, 0);
+            try
+            {
+                käynnistä();
+            }
+            finally
+            {
+                odottava?.Dispose();
+                odottava = null;
+            }
+            if (virhe != null) throw virhe;
         }
 
-        private static void Seuraava(Action<Form>[] toimet, int i, int kierros)
+        private static void Seuraava(Action<Form>[] toimet, int i)
         {
-            if (i >= toimet.Length) return;
-
-            Timer ajastin = new Timer { Interval = 150 };
+            Timer ajastin = odottava = new Timer { Interval = i < toimet.Length ? 100 : 3000 };
             ajastin.Tick += (s, e) =>
             {
-                Form dialogi = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                Form dialogi = UusinDialogi;
                 if (dialogi == null) return;
-                ajastin.Stop();
                 ajastin.Dispose();
-                Seuraava(toimet, i + 1, 0);
-                toimet[i](dialogi);
+                try
+                {
+                    if (i >= toimet.Length) throw new InvalidOperationException("Dialog left open: " + dialogi.Text);
+                    Seuraava(toimet, i + 1);
+                    toimet[i](dialogi);
+                }
+                catch (Exception ex)
+                {
+                    virhe = virhe ?? ex;
+                    odottava?.Dispose();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
+                }
             };
             ajastin.Start();
         }
