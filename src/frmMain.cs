@@ -260,7 +260,7 @@ namespace TSOTimer
                 c.Visible = RyhmäNäkyy(c);
                 string nimi = OnVakioryhmä(c) ? Käännökset.Käännös(c == chkRyhmäKaikki ? "groups.All" : c == chkRyhmäKäynnissä ? "groups.Running" : "groups.Ungrouped") : ryhmät.Find(r => r.tunniste == c.Tag.ToString()).nimi;
                 if (c.Image != null && Asetustiedosto.asetukset.ryhmäikonit == 1) nimi = "";
-                if (c.Visible && Asetustiedosto.asetukset.ryhmäHotkeyt && ++nro <= 9) nimi = nro + (nimi == "" ? "" : ": " + nimi);
+                if (RyhmäNäkyy(c) && Asetustiedosto.asetukset.ryhmäHotkeyt && ++nro <= 9) nimi = nro + (nimi == "" ? "" : ": " + nimi);
                 c.Text = nimi;
             }
 
