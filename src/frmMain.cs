@@ -100,7 +100,6 @@ namespace TSOTimer
 
             AsetaVäritila();
             frmMain_KeyDown(null, new KeyEventArgs(Keys.D1));
-            PäivitäLista();
             PäivitäLomakkeenTila();
         }
 
@@ -125,6 +124,7 @@ namespace TSOTimer
             foreach (ucAjastin uc in rivit)
             {
                 if (uc.Parent != pnlAjastimet) pnlAjastimet.Controls.Add(uc);
+                uc.BackColor = Asetustiedosto.asetukset.tummatila ? Color.FromArgb(45, 45, 45) : Color.White;
                 pnlAjastimet.Controls.SetChildIndex(uc, 0);
             }
             lblOhje.Visible = rivit.Count == 0;
@@ -508,10 +508,10 @@ namespace TSOTimer
 
             foreach (Ajastin ajastin in ajastimet.Where(x => x.uc != null))
             {
-                ajastin.uc.BackColor = tumma ? Color.FromArgb(45, 45, 45) : Color.White;
                 ajastin.uc.AsetaVäritila();
                 ajastin.uc.PäivitäEteneminen();
             }
+            PäivitäLista();
         }
 
         private void miTummatila_Click(object sender, EventArgs e)
