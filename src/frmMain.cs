@@ -80,6 +80,7 @@ namespace TSOTimer
             LuoKielivalikko();
 
             niKuvake.Icon = Icon;
+            miDNDIlmoitusalue.Checked = Asetustiedosto.asetukset.dnd;
 
             if (Asetustiedosto.asetukset.lomakesijainti != new Point(-1, -1))
             {
@@ -228,8 +229,7 @@ namespace TSOTimer
             pnlRyhmät.Controls.Add(chkRyhmäRyhmittelemättä);
             pnlRyhmät.Controls.Add(chkRyhmäKäynnissä);
 
-            // A selected group that no longer exists hands over to the first button.
-            if (!pnlRyhmät.Controls.OfType<CheckBox>().Any(x => x.Tag.ToString() == valittuRyhmä)) valittuRyhmä = "?";
+            // A selected group that no longer exists hands over to the first button there.
             TarkistaRyhmittelemättäNäkyvyys();
             pnlRyhmät.ResumeLayout();
         }
@@ -634,6 +634,7 @@ namespace TSOTimer
             }
 
             Ajastinikoni talo = ajastinikonit[tunniste];
+            // No building while the level and the time change, so their events compute nothing yet.
             pbLaskuri.Tag = null;
             numLaskuritaso.Maximum = Math.Max(talo.tasoja, 1);
             numLaskuritaso.Tag = talo.kertoimet;
