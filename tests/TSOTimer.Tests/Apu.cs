@@ -71,8 +71,6 @@ namespace TSOTimer.Tests
             return frm.pnlAjastimet.Controls.OfType<ucAjastin>().OrderBy(uc => uc.Top).Select(uc => uc.ajastin.nimi).ToArray();
         }
 
-        public static int Modaaleja => Application.OpenForms.Cast<Form>().Count(f => f.Modal);
-
         private static Timer odottava;
         private static Exception virhe;
 
