@@ -35,9 +35,9 @@ namespace TSOTimer
 
         public static Ajastin LuoUusi()
         {
-            // The id is the local creation time as month, day, hour, minute and second digits, so
-            // it is unique only to the second.
-            return new Ajastin { tunniste = DateTime.Now.ToString("MMddHHmmss") };
+            // The id is the local creation time as year, month, day, hour, minute, second and
+            // millisecond digits.
+            return new Ajastin { tunniste = DateTime.Now.ToString("yyyyMMddHHmmssfff") };
         }
 
         /// <summary>

@@ -12,9 +12,9 @@ namespace TSOTimer {
 
         public static Ryhmä LuoUusi() {
             Ryhmä r = new Ryhmä();
-            // Second resolution with no year, so groups made within one second share an
-            // identifier; 5 March 14:07:09 gives "0305140709".
-            r.tunniste = DateTime.Now.ToString("MMddHHmmss");
+            // The creation time to the millisecond with the year; 5 March 2026 14:07:09.250 gives
+            // "20260305140709250".
+            r.tunniste = DateTime.Now.ToString("yyyyMMddHHmmssfff");
             return r;
         }
 

@@ -49,7 +49,7 @@ namespace TSOTimer
 
         private void btnUusi_Click(object sender, System.EventArgs e)
         {
-            var f = new frmRyhmä();
+            using var f = new frmRyhmä();
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 var r = Ryhmä.LuoUusi();
@@ -71,7 +71,7 @@ namespace TSOTimer
 
             var rr = lstRyhmät.Items[lstRyhmät.SelectedIndex] as Ryhmä;
 
-            var f = new frmRyhmä();
+            using var f = new frmRyhmä();
             f.edtNimi.Text = rr.nimi;
             if (rr.kuvake != "") f.pbKuvake.Image = frmMain.instanssi.ajastinikonit[rr.kuvake].kuva;
             f.pbKuvake.Tag = rr.kuvake;
@@ -209,6 +209,16 @@ namespace TSOTimer
 
             // Set only once the check passes: Mono closes a modal form as soon as it is set.
             DialogResult = DialogResult.Cancel;
+        }
+
+        private void frmRyhmät_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The title-bar close box does not go through btnPeru_Click, so its refusal runs here.
+            if (chkPiilotaKaikki.Checked && chkPiilotaRyhmittelemättä.Checked)
+            {
+                btnPeru_Click(null, null);
+                e.Cancel = true;
+            }
         }
 
         private void frmRyhmät_KeyDown(object sender, KeyEventArgs e)
@@ -430,6 +440,7 @@ namespace TSOTimer
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "K:groups.Title";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmRyhmät_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmRyhmät_FormClosed);
             this.Load += new System.EventHandler(this.frmRyhmät_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRyhmät_KeyDown);

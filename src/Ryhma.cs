@@ -45,21 +45,15 @@ namespace TSOTimer
 
         private void pbKuvake_Click(object sender, System.EventArgs e)
         {
-            var f = new frmKuvakkeet(-1, -1);
+            using var f = new frmKuvakkeet(-1, -1);
             f.chkBuffiajat.Visible = false;
             f.chkBuffiajat.Checked = false;
             f.ShowDialog();
-            // An empty key from the picker clears the icon, so closing the picker without a choice
-            // also removes any existing icon.
+            // An empty key means the picker was closed without a choice, so the icon stays.
             if (f.valittuTunniste != "")
             {
                 pbKuvake.Image = frmMain.instanssi.ajastinikonit[f.valittuTunniste].kuva;
                 pbKuvake.Tag = f.valittuTunniste;
-            }
-            else
-            {
-                pbKuvake.Image = null;
-                pbKuvake.Tag = "";
             }
         }
 

@@ -95,7 +95,7 @@ namespace TSOTimer
 				if (!HorzEmpty(row))
 					break;
 				else
-					top = row;
+					top = row + 1;
 			}
 			#endregion
 
@@ -117,7 +117,7 @@ namespace TSOTimer
 				if (!VertEmpty(col))
 					break;
 				else
-					left = col;
+					left = col + 1;
 			}
 
 			#endregion
@@ -223,17 +223,21 @@ namespace TSOTimer
 			g.Clear(Color.Transparent);
 			g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-			// An image smaller than the target on an axis is drawn at its own size and centred
-			// instead of being scaled up; larger images use the scaled size and margin.
-			int centerXDest = img.Width >= leveys ? xMargin : (leveys / 2) - (srcWidth / 2);
-			int centerYDest = img.Height >= korkeus ? yMargin : (korkeus / 2) - (srcHeight / 2);
-			int scaledWidth = img.Width >= leveys ? destWidth : srcWidth;
-			int scaledHeight = img.Height >= korkeus ? destHeight : srcHeight;
+			// An image smaller than the target on both axes is drawn at its own size and centred
+			// instead of being scaled up; any other image uses the scaled size and margin.
+			bool skaalaa = img.Width >= leveys || img.Height >= korkeus;
+			int centerXDest = skaalaa ? xMargin : (leveys / 2) - (srcWidth / 2);
+			int centerYDest = skaalaa ? yMargin : (korkeus / 2) - (srcHeight / 2);
+			int scaledWidth = skaalaa ? destWidth : srcWidth;
+			int scaledHeight = skaalaa ? destHeight : srcHeight;
 
 			g.DrawImage(img, new Rectangle(centerXDest, centerYDest, scaledWidth, scaledHeight),
 				 new Rectangle(left, top, srcWidth, srcHeight), GraphicsUnit.Pixel);
 
 			g.Dispose();
+			// The trimmed copy is this method's own; the caller's image is left as it is.
+			if (trimmaa)
+				img.Dispose();
 
 			return bmp;
 		}
@@ -299,6 +303,7 @@ namespace TSOTimer
 				rk.SetValue("TSOTimer", Application.ExecutablePath);
 			else
 				rk.DeleteValue("TSOTimer", false);
+			rk.Close();
 		}
 	}
 

@@ -50,7 +50,7 @@ namespace TSOTimer
             foreach (Ryhmä ryhmä in frmMain.instanssi.ryhmät.OrderBy(x => x.jnro))
             {
                 hakemistonro = miKopioiValinnat.DropDownItems.Add(new ToolStripMenuItem(ryhmä.nimi));
-                foreach (Ajastin aj3 in frmMain.instanssi.ajastimet.Where(x => x.ryhmä == ryhmä.tunniste).OrderBy(x => x.nimi))
+                foreach (Ajastin aj3 in frmMain.instanssi.ajastimet.Where(x => x.ryhmä == ryhmä.tunniste && (ajastin == null || x.tunniste != ajastin.tunniste)).OrderBy(x => x.nimi))
                 {
                     ToolStripMenuItem mi = new ToolStripMenuItem(aj3.nimi);
                     mi.Tag = aj3;
@@ -98,13 +98,13 @@ namespace TSOTimer
             {
                 if (dlgAvaa.ShowDialog() == DialogResult.OK)
                 {
-                    pbKuvake.Image = Apukomennot.MuutaKuvanKoko(new System.Drawing.Bitmap(dlgAvaa.FileName), 40, 40, false);
+                    using (var lähde = new System.Drawing.Bitmap(dlgAvaa.FileName)) pbKuvake.Image = Apukomennot.MuutaKuvanKoko(lähde, 40, 40, false);
                     pbKuvake.Tag = dlgAvaa.FileName;
                 }
                 return;
             }
 
-            frmKuvakkeet frm = new frmKuvakkeet(-1,-1);
+            using frmKuvakkeet frm = new frmKuvakkeet(-1,-1);
             frm.chkBuffiajat.Visible = true;
             frm.chkBuffiajat.Checked = false;
             frm.ShowDialog();
@@ -351,7 +351,7 @@ namespace TSOTimer
         
         private void miLisääBuff_Click(object sender, EventArgs e)
         {
-            frmKuvakkeet frm = new frmKuvakkeet(1, 1);
+            using frmKuvakkeet frm = new frmKuvakkeet(1, 1);
             frm.chkBuffiajat.Visible = false;
             frm.ShowDialog();
             if (frm.valittuTunniste == "") return;

@@ -184,7 +184,7 @@ namespace TSOTimer
             //
             // dlgAvaa
             //
-            this.dlgAvaa.DefaultExt = "png";
+            this.dlgAvaa.DefaultExt = "wav";
             this.dlgAvaa.Filter = "*.WAV|*.wav";
             this.dlgAvaa.Title = "*.WAV";
             //

@@ -50,7 +50,7 @@ namespace TSOTimer
             ajastinikonit = ((List<Ajastinikoni>)Apukomennot.JsonLue(polku + "\\ajastinikonit.json", typeof(List<Ajastinikoni>)) ?? new List<Ajastinikoni>()).ToDictionary(x => x.tunniste);
             foreach (Ajastinikoni ikoni in ajastinikonit.Values)
             {
-                ikoni.kuva = (Bitmap)Apukomennot.MuutaKuvanKoko(new Bitmap(Path.Combine(polku, "kuvat", ikoni.tiedosto)), 40, 40, true);
+                using (Bitmap lähde = new Bitmap(Path.Combine(polku, "kuvat", ikoni.tiedosto))) ikoni.kuva = (Bitmap)Apukomennot.MuutaKuvanKoko(lähde, 40, 40, true);
                 ikoni.kuvaus = ikoni.nimi;
                 if (ikoni.ajat != null)
                 {
@@ -415,7 +415,7 @@ namespace TSOTimer
 
         private void miLisääVakio_Click(object sender, EventArgs e)
         {
-            frmKuvakkeet kuvakkeet = new frmKuvakkeet(-1, -1);
+            using frmKuvakkeet kuvakkeet = new frmKuvakkeet(-1, -1);
             kuvakkeet.ShowDialog();
             if (kuvakkeet.valittuTunniste == "") return;
 
@@ -648,7 +648,7 @@ namespace TSOTimer
 
         private void pbLaskuri_Click(object sender, EventArgs e)
         {
-            frmKuvakkeet frm = new frmKuvakkeet(2, -1);
+            using frmKuvakkeet frm = new frmKuvakkeet(2, -1);
             frm.ShowDialog();
             if (frm.valittuTunniste == "") return;
 

@@ -63,7 +63,7 @@ namespace TSOTimer
                 // leaves the image empty.
                 if (ajastin.kuvake.ToLower().Contains(".png") && File.Exists(ajastin.kuvake))
                 {
-                    pbKuvake.Image = Apukomennot.MuutaKuvanKoko(new Bitmap(ajastin.kuvake), 40, 40, false);
+                    using (Bitmap lähde = new Bitmap(ajastin.kuvake)) pbKuvake.Image = Apukomennot.MuutaKuvanKoko(lähde, 40, 40, false);
                 }
                 else if (frmMain.instanssi.ajastinikonit.ContainsKey(ajastin.kuvake))
                 {

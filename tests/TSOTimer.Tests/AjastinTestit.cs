@@ -80,6 +80,28 @@ namespace TSOTimer.Tests
         }
 
         [Fact]
+        public void PngKuvakeSkaalautuuKuvasuhteensaSäilyttäen()
+        {
+            Apu.Alusta();
+            string png = Apu.Polku("leveä.png");
+            using (Bitmap leveä = new Bitmap(200, 20))
+            {
+                using (Graphics g = Graphics.FromImage(leveä)) g.Clear(Color.Red);
+                leveä.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Ajastin ajastin = Apu.Ajastin("1", "Kala", 60);
+            ajastin.kuvake = png;
+            using (frmMain frm = Apu.Lomake(new[] { ajastin }))
+            {
+                // 200x20 into 40x40 is 40x4 in the middle.
+                Bitmap kuva = (Bitmap)frm.ajastimet[0].uc.pbKuvake.Image;
+                Assert.Equal(0, kuva.GetPixel(20, 12).A);
+                Assert.Equal(255, kuva.GetPixel(20, 20).A);
+            }
+            System.IO.File.Delete(png);
+        }
+
+        [Fact]
         public void AloitaJaPysäytäAjastin()
         {
             Apu.Alusta();

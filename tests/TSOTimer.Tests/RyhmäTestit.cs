@@ -45,6 +45,40 @@ namespace TSOTimer.Tests
         }
 
         [Fact]
+        public void SulkeminenEiPiilotaSekäKaikkiaEttäRyhmittelemättömiä()
+        {
+            Apu.Alusta();
+            using (frmMain frm = Apu.Lomake(new[] { Apu.Ajastin("1", "Kala", 60) }))
+            {
+                // Close() goes the way of the title-bar close box, past the Close button.
+                Apu.Dialogit(() => frm.miRyhmät.PerformClick(),
+                    f => { Apu.Kenttä<CheckBox>(f, "chkPiilotaKaikki").Checked = true; Apu.Kenttä<CheckBox>(f, "chkPiilotaRyhmittelemättä").Checked = true; f.Close(); },
+                    Apu.Vastaa("OK"),
+                    f => { Apu.Kenttä<CheckBox>(f, "chkPiilotaKaikki").Checked = false; f.Close(); });
+
+                Assert.False(Asetustiedosto.asetukset.piilotaryhmäKaikki);
+                Assert.True(frm.chkRyhmäKaikki.Visible);
+            }
+        }
+
+        [Fact]
+        public void PeruttuKuvakevalintaSäilyttääRyhmänKuvakkeen()
+        {
+            Apu.Alusta();
+            using (frmMain frm = Apu.Lomake(new[] { Apu.Ajastin("1", "Kala", 60) }, new Ryhmä { tunniste = "r1", nimi = "Kalat", kuvake = "Kalakeitto" }))
+            {
+                Apu.Dialogit(() => frm.miRyhmät.PerformClick(),
+                    f => { ((frmRyhmät)f).lstRyhmät.SelectedIndex = 0; Apu.Kutsu(f, "btnMuokkaa_Click", null, EventArgs.Empty); },
+                    f => Apu.Kutsu(f, "pbKuvake_Click", null, EventArgs.Empty),
+                    f => f.CancelButton.PerformClick(),
+                    Apu.OK,
+                    f => f.CancelButton.PerformClick());
+
+                Assert.Equal("Kalakeitto", frm.ryhmät.Single().kuvake);
+            }
+        }
+
+        [Fact]
         public void KäynnissäNäyttääVainKäynnissäOlevat()
         {
             Apu.Alusta();
