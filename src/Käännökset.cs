@@ -166,7 +166,7 @@ namespace TSOTimer
 
             // This must be read before the dots are stripped, because stripping also removes the
             // three trailing dots.
-            bool l = avain.EndsWith("...");
+            bool pisteetLopussa = avain.EndsWith("...");
             avain = avain.Replace(".", "");
 
             if (!käännöstekstit.ContainsKey(avain))
@@ -175,7 +175,7 @@ namespace TSOTimer
             }
 
             // "***" is taken out of every returned text.
-            return käännöstekstit[avain].Replace("***", "") + (l ? "..." : "");
+            return käännöstekstit[avain].Replace("***", "") + (pisteetLopussa ? "..." : "");
         }
 
         /// <summary>

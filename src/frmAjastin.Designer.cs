@@ -137,7 +137,7 @@ namespace TSOTimer
             this.pbKuvake.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pbKuvake.TabIndex = 11;
             this.pbKuvake.TabStop = false;
-            this.pbKuvake.Click += new System.EventHandler(this.pKuvake_Click);
+            this.pbKuvake.Click += new System.EventHandler(this.pbKuvake_Click);
             // 
             // dlgAvaa
             // 

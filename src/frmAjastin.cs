@@ -30,17 +30,17 @@ namespace TSOTimer
             ddlLinkitettyAjastin.Items.Add(new ListaItem("", ""));
             // The timer being edited is left out so it cannot be linked to itself. When creating a
             // new timer, ajastin is null and every timer is listed.
-            foreach (Ajastin aj2 in frmMain.instanssi.ajastimet.OrderBy(x => x.nimi))
-                if (ajastin == null || aj2.tunniste != ajastin.tunniste) ddlLinkitettyAjastin.Items.Add(new ListaItem(aj2.tunniste, aj2.nimi));
+            foreach (Ajastin linkitettävä in frmMain.instanssi.ajastimet.OrderBy(x => x.nimi))
+                if (ajastin == null || linkitettävä.tunniste != ajastin.tunniste) ddlLinkitettyAjastin.Items.Add(new ListaItem(linkitettävä.tunniste, linkitettävä.nimi));
 
             // The index is reused for each submenu. The "ungrouped" submenu is removed again if no
             // timer fell into it, but group submenus below are kept even when empty.
             int hakemistonro = miKopioiValinnat.DropDownItems.Add(new ToolStripMenuItem(Käännökset.Käännös("groups.Ungrouped")));
-            foreach (Ajastin aj3 in frmMain.instanssi.ajastimet.Where(x => x.ryhmä == "" && (ajastin == null || x.tunniste != ajastin.tunniste)).OrderBy(x => x.nimi))
+            foreach (Ajastin kopioitava in frmMain.instanssi.ajastimet.Where(x => x.ryhmä == "" && (ajastin == null || x.tunniste != ajastin.tunniste)).OrderBy(x => x.nimi))
             {
-                ToolStripMenuItem mi = new ToolStripMenuItem(aj3.nimi);
-                mi.Tag = aj3;
-                mi.Click += new EventHandler(frmKopioitavat_Click);
+                ToolStripMenuItem mi = new ToolStripMenuItem(kopioitava.nimi);
+                mi.Tag = kopioitava;
+                mi.Click += new EventHandler(miKopioitava_Click);
                 (miKopioiValinnat.DropDownItems[hakemistonro] as ToolStripMenuItem).DropDownItems.Add(mi);
             }
             if ((miKopioiValinnat.DropDownItems[hakemistonro] as ToolStripMenuItem).DropDownItems.Count == 0) miKopioiValinnat.DropDownItems.RemoveAt(hakemistonro);
@@ -50,17 +50,17 @@ namespace TSOTimer
             foreach (Ryhmä ryhmä in frmMain.instanssi.ryhmät.OrderBy(x => x.jnro))
             {
                 hakemistonro = miKopioiValinnat.DropDownItems.Add(new ToolStripMenuItem(ryhmä.nimi));
-                foreach (Ajastin aj3 in frmMain.instanssi.ajastimet.Where(x => x.ryhmä == ryhmä.tunniste && (ajastin == null || x.tunniste != ajastin.tunniste)).OrderBy(x => x.nimi))
+                foreach (Ajastin kopioitava in frmMain.instanssi.ajastimet.Where(x => x.ryhmä == ryhmä.tunniste && (ajastin == null || x.tunniste != ajastin.tunniste)).OrderBy(x => x.nimi))
                 {
-                    ToolStripMenuItem mi = new ToolStripMenuItem(aj3.nimi);
-                    mi.Tag = aj3;
-                    mi.Click += new EventHandler(frmKopioitavat_Click);
+                    ToolStripMenuItem mi = new ToolStripMenuItem(kopioitava.nimi);
+                    mi.Tag = kopioitava;
+                    mi.Click += new EventHandler(miKopioitava_Click);
                     (miKopioiValinnat.DropDownItems[hakemistonro] as ToolStripMenuItem).DropDownItems.Add(mi);
                 }
             }
         }
 
-        private void frmKopioitavat_Click(object sender, EventArgs e)
+        private void miKopioitava_Click(object sender, EventArgs e)
         {
             // Copied entries are appended at the end of the list with no separator row in between.
             foreach (Ajastinaika aika in ((sender as ToolStripMenuItem).Tag as Ajastin).ajat) lstAjat.Items.Add(aika.Kopioi());
@@ -90,7 +90,7 @@ namespace TSOTimer
             }
         }
 
-        private void pKuvake_Click(object sender, EventArgs e)
+        private void pbKuvake_Click(object sender, EventArgs e)
         {
             // A Shift-click loads a .png file and scales it to 40x40. Tag then holds the file path
             // instead of an icon identifier.
@@ -218,30 +218,30 @@ namespace TSOTimer
         private void btnMuokkaa_Click(object sender, EventArgs e)
         {
             if (lstAjat.SelectedIndex == -1) return;
-            Ajastinaika selitaAika = lstAjat.Items[lstAjat.SelectedIndex] as Ajastinaika;
+            Ajastinaika valittuAika = lstAjat.Items[lstAjat.SelectedIndex] as Ajastinaika;
             // Separator rows cannot be edited.
-            if (selitaAika.tyyppi == -1) return; // Erotinrivi
+            if (valittuAika.tyyppi == -1) return; // Erotinrivi
 
             frmAjastinaika frm = new frmAjastinaika();
             frm.uusiValinta = false;
-            frm.edtValintanimi.Text = selitaAika.Selite;
+            frm.edtValintanimi.Text = valittuAika.Selite;
             
-            if (selitaAika.tyyppi == 0)
+            if (valittuAika.tyyppi == 0)
             {
                 frm.rbValintaLähtölaskenta.Checked = true;
                 // Leftover seconds are dropped. For example, 90061 s gives 1 day, 1 hour and 1
                 // minute.
-                TimeSpan väli = TimeSpan.FromSeconds(selitaAika.sekunnit);
+                TimeSpan väli = TimeSpan.FromSeconds(valittuAika.sekunnit);
                 frm.numPäivät.Value = väli.Days.ToInt();
                 frm.numTunnit.Value = väli.Hours.ToInt();
                 frm.numMinuutit.Value = väli.Minutes.ToInt();
 
-            } else if (selitaAika.tyyppi == 1)
+            } else if (valittuAika.tyyppi == 1)
             {
                 frm.rbValintaAika.Checked = true;
                 // Each day checkbox's Tag is matched against the päivät text of the entry.
-                foreach (CheckBox pk in frm.pnlPäivät.Controls) { pk.Checked = selitaAika.päivät.Contains(pk.Tag.ToString()); }
-                frm.dtpAika.Value = selitaAika.aika;
+                foreach (CheckBox pk in frm.pnlPäivät.Controls) { pk.Checked = valittuAika.päivät.Contains(pk.Tag.ToString()); }
+                frm.dtpAika.Value = valittuAika.aika;
             }
 
             frm.ShowDialog();
@@ -254,9 +254,9 @@ namespace TSOTimer
 
             // The row above the deleted one gets the selection. Deleting row 0 gives -1, and the
             // next line then falls back to the new first row.
-            int virka = lstAjat.SelectedIndex;
+            int valittuRivi = lstAjat.SelectedIndex;
             lstAjat.Items.RemoveAt(lstAjat.SelectedIndex);
-            lstAjat.SelectedIndex = virka-1;
+            lstAjat.SelectedIndex = valittuRivi-1;
             if (lstAjat.SelectedIndex == -1 && lstAjat.Items.Count > 0) lstAjat.SelectedIndex = 0;
         }
 

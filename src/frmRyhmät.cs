@@ -69,22 +69,22 @@ namespace TSOTimer
         {
             if (lstRyhmät.SelectedIndex == -1) return;
 
-            var rr = lstRyhmät.Items[lstRyhmät.SelectedIndex] as Ryhmä;
+            var ryhmä = lstRyhmät.Items[lstRyhmät.SelectedIndex] as Ryhmä;
 
             using var f = new frmRyhmä();
-            f.edtNimi.Text = rr.nimi;
-            if (rr.kuvake != "") f.pbKuvake.Image = frmMain.instanssi.ajastinikonit[rr.kuvake].kuva;
-            f.pbKuvake.Tag = rr.kuvake;
-            f.chkHiljainen.Checked = rr.hiljainen;
-            f.chkOhitaVaroitusaika.Checked = rr.ohitavaroitusaika;
-            f.edtNimi.SelectionStart = rr.nimi.Length;
+            f.edtNimi.Text = ryhmä.nimi;
+            if (ryhmä.kuvake != "") f.pbKuvake.Image = frmMain.instanssi.ajastinikonit[ryhmä.kuvake].kuva;
+            f.pbKuvake.Tag = ryhmä.kuvake;
+            f.chkHiljainen.Checked = ryhmä.hiljainen;
+            f.chkOhitaVaroitusaika.Checked = ryhmä.ohitavaroitusaika;
+            f.edtNimi.SelectionStart = ryhmä.nimi.Length;
 
             if (f.ShowDialog() == DialogResult.OK)
             {
-                rr.nimi = f.edtNimi.Text.Trim();
-                rr.kuvake = f.pbKuvake.Tag.ToString();
-                rr.hiljainen = f.chkHiljainen.Checked;
-                rr.ohitavaroitusaika = f.chkOhitaVaroitusaika.Checked;
+                ryhmä.nimi = f.edtNimi.Text.Trim();
+                ryhmä.kuvake = f.pbKuvake.Tag.ToString();
+                ryhmä.hiljainen = f.chkHiljainen.Checked;
+                ryhmä.ohitavaroitusaika = f.chkOhitaVaroitusaika.Checked;
             }
 
             // Reassigning the item to itself makes the ListBox redraw the row, so an edited name
@@ -98,16 +98,16 @@ namespace TSOTimer
 
             if (MessageBox.Show(Käännökset.Käännös("global.WarningDeleteRow"), Käännökset.Käännös("global.Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                var ryhma = lstRyhmät.Items[lstRyhmät.SelectedIndex] as Ryhmä;
+                var ryhmä = lstRyhmät.Items[lstRyhmät.SelectedIndex] as Ryhmä;
 
                 // Timers that pointed at the deleted group are moved to ungrouped by clearing
                 // their group key, so none is left referring to a missing group.
                 foreach (var a in frmMain.instanssi.ajastimet)
                 {
-                    if (a.ryhmä == ryhma.tunniste) a.ryhmä = "";
+                    if (a.ryhmä == ryhmä.tunniste) a.ryhmä = "";
                 }
 
-                frmMain.instanssi.ryhmät.Remove(ryhma);
+                frmMain.instanssi.ryhmät.Remove(ryhmä);
                 lstRyhmät.Items.RemoveAt(lstRyhmät.SelectedIndex);
                 // A simulated D1 key press is sent to the main form after the removal.
                 frmMain.instanssi.frmMain_KeyDown(null, new KeyEventArgs(Keys.D1));

@@ -746,8 +746,8 @@ namespace TSOTimer
 
         private void imgLinkki_MouseEnter(object sender, EventArgs e)
         {
-            string osionimi = frmMain.instanssi.ajastimet.Find(x => x.tunniste == ajastin.linkitettyAjastin).nimi;
-            vihjeteksti.Show(Käännökset.Käännös("timer.StartLinked").Trim() + " '" + osionimi + "'", imgLinkki, new Point(11, 11), 5000);
+            string linkitetynNimi = frmMain.instanssi.ajastimet.Find(x => x.tunniste == ajastin.linkitettyAjastin).nimi;
+            vihjeteksti.Show(Käännökset.Käännös("timer.StartLinked").Trim() + " '" + linkitetynNimi + "'", imgLinkki, new Point(11, 11), 5000);
         }
 
         private void imgLinkki_MouseLeave(object sender, EventArgs e)
