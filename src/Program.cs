@@ -41,7 +41,7 @@ namespace TSOTimer
                         {
                             // Broadcast to all top-level windows; only one that handles this
                             // message reacts.
-                            PostMessage((IntPtr)HWND_BROADCAST, WM_TSOTIMER_ACTIVATE, new IntPtr(0), new IntPtr(0));
+                            PostMessage((IntPtr)HWND_BROADCAST, WM_TSOTIMER_ACTIVATE, IntPtr.Zero, IntPtr.Zero);
 
                             return;
                         }

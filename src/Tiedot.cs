@@ -195,8 +195,8 @@ namespace TSOTimer
 			// The smaller of the two ratios wins so the whole image fits; the other axis gets an
 			// equal margin on both sides. Example: 200x100 into 50x50 gives ratio 0.25, size 50x25
 			// and a yMargin of 12.
-			float widthRatio = (float)leveys / (float)(srcWidth - left);
-			float heightRatio = (float)korkeus / (float)(srcHeight - top);
+			float widthRatio = (float)leveys / (srcWidth - left);
+			float heightRatio = (float)korkeus / (srcHeight - top);
 			if (heightRatio < widthRatio)
 			{
 				ratio = heightRatio;

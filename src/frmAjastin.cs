@@ -287,7 +287,7 @@ namespace TSOTimer
             // Fixed x offsets of 200 and 358 lay out the day list and the duration or time as
             // columns. Separator rows draw only the dashed line.
             if (item.tyyppi == 1) e.Graphics.DrawString(item.Päivälista, lista.Font, sisältö, e.Bounds.Left + 200, e.Bounds.Top);
-            if (item.tyyppi == 0) e.Graphics.DrawString(Apukomennot.MuotoileBuffiaika((lista.Items[e.Index] as Ajastinaika).sekunnit, false), lista.Font, sisältö, e.Bounds.Left + 358, e.Bounds.Top);
+            if (item.tyyppi == 0) e.Graphics.DrawString(Apukomennot.MuotoileBuffiaika(item.sekunnit, false), lista.Font, sisältö, e.Bounds.Left + 358, e.Bounds.Top);
             else if (item.tyyppi == 1) e.Graphics.DrawString(item.aika.ToString("HH':'mm"), lista.Font, sisältö, e.Bounds.Left + 358, e.Bounds.Top);
 
             //Reunaviiva

@@ -118,7 +118,7 @@ namespace TSOTimer
         {
             // Groups are listed in their stored jnro order, which becomes the drag-reorder
             // starting point.
-            foreach (var a in frmMain.instanssi.ryhmät.OrderBy(x => { return x.jnro; }))
+            foreach (var a in frmMain.instanssi.ryhmät.OrderBy(x => x.jnro))
             {
                 lstRyhmät.Items.Add(a);
             }

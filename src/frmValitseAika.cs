@@ -54,8 +54,8 @@ namespace TSOTimer
                 dt = dt.AddDays(Convert.ToDouble(numPäivät.Value));
                 dt = dt.AddHours(Convert.ToDouble(numTunnit.Value));
                 dt = dt.AddMinutes(Convert.ToDouble(numMinuutit.Value));
-                DateTime dt2 = dt.AddSeconds(numSekunnit.Value.ToInt());
-                lblLopetusaika.Text = "🕑 " + Apukomennot.MuotoileAika(dt2, true);
+                dt = dt.AddSeconds(numSekunnit.Value.ToInt());
+                lblLopetusaika.Text = "🕑 " + Apukomennot.MuotoileAika(dt, true);
             }
         }
     }

@@ -67,7 +67,7 @@ namespace TSOTimer
                 }
                 else if (frmMain.instanssi.ajastinikonit.ContainsKey(ajastin.kuvake))
                 {
-                    pbKuvake.Image = (Image)frmMain.instanssi.ajastinikonit[ajastin.kuvake].kuva;
+                    pbKuvake.Image = frmMain.instanssi.ajastinikonit[ajastin.kuvake].kuva;
                 }
             }
 
@@ -251,8 +251,6 @@ namespace TSOTimer
         {
             if (ajastin.käynnissä == false)
             {
-                string aika = Apukomennot.MuotoileBuffiaika(ajastin.aloitussekunnit, false);
-
                 lblKesto.ForeColor = Asetustiedosto.asetukset.tummatila ? Color.Silver : Color.Black;
                 lblKesto.Text = strPerusEiAloitettu;
 

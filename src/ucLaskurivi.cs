@@ -100,7 +100,7 @@ namespace TSOTimer
             // mitä tuotetaan?
             tuotantomäärä = frmMain.instanssi.numLaskuritaso.Value * frmMain.instanssi.numLaskuritaso.Tag.ToString().Split(',')[frmMain.instanssi.numLaskuritaso.Value.ToInt() - 1].ToInt();
             // mitä kuvaa näytetään
-            pbResurssi.Image = (Image)frmMain.instanssi.kaivostiedot[frmMain.instanssi.pbLaskuri.Tag.ToString()].kuva;
+            pbResurssi.Image = frmMain.instanssi.kaivostiedot[frmMain.instanssi.pbLaskuri.Tag.ToString()].kuva;
             // lasketaan eri kertoimilla
             Laskuri(lblLasku1x, aika, 1);
             Laskuri(lblLasku2x, aika, 2);
